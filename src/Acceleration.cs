@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Acceleration : MonoBehaviour {
+	public static bool on;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class counter : MonoBehaviour {
+	public static bool gameover;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class overpop2 : MonoBehaviour {
+	public static bool over2;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class pause2 : MonoBehaviour {
+	public static bool gamepause2;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class station2 : MonoBehaviour {
+	public static bool ctwo;
+}
