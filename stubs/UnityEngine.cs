@@ -33,12 +33,18 @@ namespace UnityEngine
 		static void Send(MonoBehaviour to, string message, params object[] args) =>
 			to.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(to, args);
 
+		// As in Unity, a script gets Start before its first frame and before any trigger reaches it.
+		static void StartNew()
+		{
+			foreach (var s in Scripts(objects).Where(s => !s.started)) { s.started = true; Send(s, "Start"); }
+		}
+
 		/// <summary>One frame of the given unscaled seconds: Start where not yet sent, Update, the Invokes due, OnGUI.</summary>
 		public static void Frame(float seconds)
 		{
 			Time.frame = seconds;
 			clock += seconds;
-			foreach (var s in Scripts(objects).Where(s => !s.started)) { s.started = true; Send(s, "Start"); }
+			StartNew();
 			foreach (var s in Scripts(objects)) Send(s, "Update");
 			var due = invokes.Where(i => i.at <= clock).ToList();
 			invokes.RemoveAll(i => i.at <= clock);
@@ -50,6 +56,7 @@ namespace UnityEngine
 		/// <summary>The collider of <paramref name="other"/> enters the trigger: both objects' scripts get OnTriggerEnter.</summary>
 		public static void Enter(GameObject other, GameObject trigger)
 		{
+			StartNew();
 			foreach (var s in Scripts(new[] { trigger })) Send(s, "OnTriggerEnter", other.GetComponent<Collider>() ?? other.AddComponent<Collider>());
 			foreach (var s in Scripts(new[] { other })) Send(s, "OnTriggerEnter", trigger.GetComponent<Collider>() ?? trigger.AddComponent<Collider>());
 		}
@@ -67,6 +74,7 @@ namespace UnityEngine
 		{
 			objects.Clear();
 			invokes.Clear();
+			clock = 0;
 		}
 	}
 
