@@ -23,11 +23,7 @@ public class screencount : MonoBehaviour {
 	
 	}
 	
-	/// <summary>
-	/// Unity never calls this because the name does not match OnTriggerEnter, so incb is never set
-	/// here.
-	/// </summary>
-	void OnTriigerEnter(Collider a)
+	void OnTriggerEnter(Collider a)
 	{ if(a.transform.tag == "Finish")
 		{incb = true;}
 	}

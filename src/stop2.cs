@@ -78,6 +78,7 @@ public float originalWidth = 1024;  // define here the original resolution
 			}
 			if (GUI.Button (new Rect (400,550,321,95), string.Empty, restart)) {
 				
+				Time.timeScale = 1;
 				Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Large);
 				
 				// Every level 1 to 8 loads the same scene; any other stored value does nothing.
