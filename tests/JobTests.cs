@@ -58,6 +58,16 @@ public class JobTests
 		Assert.Contains(missionfails, Engine.screen);
 	}
 
+	static void MenuThenRestartLoadsUnfrozen(int level)
+	{
+		Click("menu");
+		Assert.Equal("new_menu", Engine.scene);
+		PlayerPrefs.SetInt("currentlevel", level);
+		Click("restart");
+		Assert.Equal("gameplay", Engine.scene);
+		Assert.Equal(1, Time.timeScale);
+	}
+
 	[Fact]
 	public void CameraAngleSwitchesToCam1WithItsSound()
 	{
@@ -156,12 +166,7 @@ public class JobTests
 		MissedStation();
 		AssertGameStopped();
 		Assert.False(station2.ctwo);
-		Click("menu");
-		Assert.Equal("new_menu", Engine.scene);
-		PlayerPrefs.SetInt("currentlevel", 3);
-		Click("restart");
-		Assert.Equal("gameplay", Engine.scene);
-		Assert.Equal(1, Time.timeScale);
+		MenuThenRestartLoadsUnfrozen(3);
 	}
 
 	[Fact]
@@ -174,12 +179,7 @@ public class JobTests
 		Assert.Equal(0, admobdemo.interstitials);
 		Engine.Frame(1);
 		Assert.Equal(1, admobdemo.interstitials);
-		Click("menu");
-		Assert.Equal("new_menu", Engine.scene);
-		PlayerPrefs.SetInt("currentlevel", 8);
-		Click("restart");
-		Assert.Equal("gameplay", Engine.scene);
-		Assert.Equal(1, Time.timeScale);
+		MenuThenRestartLoadsUnfrozen(8);
 	}
 
 	[Fact]
