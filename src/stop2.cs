@@ -70,9 +70,8 @@ public float originalWidth = 1024;  // define here the original resolution
 			// An empty label leaves the button's look to the menu style.
 			if (GUI.Button (new Rect (400,440,321,95), string.Empty, menu)) {
 				
+				Time.timeScale = 1;
 				Application.LoadLevel ("new_menu");
-				// Time.timeScale is not restored before loading, so it stays at zero unless the
-				// loaded scene resets it.
 				Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Large);
 				
 			}

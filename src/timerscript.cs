@@ -8,6 +8,7 @@ public class timerscript : MonoBehaviour {
 	 public GUIStyle restart;
     public float originalWidth = 1024;  // define here the original resolution
 	public float originalHeight = 768; // you used to create the GUI contents 
+	float adtime; // unscaled time the interstitial is due at; -1 once asked for
 	// Use this for initialization
 	void Start () {
 	
@@ -47,12 +48,14 @@ public class timerscript : MonoBehaviour {
 			GUI.DrawTexture(new Rect(originalWidth/2 - 280, originalHeight/2 - 290,561,581),missionfails);
 			
 			
-			// Queued on every GUI event while the timer has expired, so ShowInterstitial may be
-			// called many times.
-			Invoke("asd",1f);
+			// Invoke counts scaled time, which stands still at timeScale 0: the ad is timed on unscaled
+			// time instead, and asked for once.
+			if (adtime == 0) adtime = Time.unscaledTime + 1f;
+			if (adtime > 0 && Time.unscaledTime >= adtime) { adtime = -1; asd(); }
 			
 			if (GUI.Button (new Rect (400,310,220,75), string.Empty, menu)) {
 				
+				Time.timeScale = 1;
 				Application.LoadLevel ("new_menu");
 				Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Large);
 				

@@ -22,7 +22,7 @@ namespace UnityEngine
 		public static readonly List<string> log = new List<string>();
 		public static readonly List<string> played = new List<string>();
 		public static string scene;
-		internal static float clock;
+		internal static float clock, unscaled;
 		internal static (float x, float y)? click;
 		internal static readonly List<(MonoBehaviour by, string method, float at)> invokes = new List<(MonoBehaviour, string, float)>();
 
@@ -43,7 +43,8 @@ namespace UnityEngine
 		public static void Frame(float seconds)
 		{
 			Time.frame = seconds;
-			clock += seconds;
+			clock += seconds * Time.timeScale; // as in Unity, Invoke counts scaled time
+			unscaled += seconds;
 			StartNew();
 			foreach (var s in Scripts(objects)) Send(s, "Update");
 			var due = invokes.Where(i => i.at <= clock).ToList();
@@ -211,6 +212,7 @@ namespace UnityEngine
 		internal static float frame;
 		public static float timeScale = 1;
 		public static float deltaTime => frame * timeScale;
+		public static float unscaledTime => Engine.unscaled;
 	}
 
 	public static class Application

@@ -62,6 +62,7 @@ public class JobTests
 	{
 		Click("menu");
 		Assert.Equal("new_menu", Engine.scene);
+		Assert.Equal(1, Time.timeScale);
 		PlayerPrefs.SetInt("currentlevel", level);
 		Click("restart");
 		Assert.Equal("gameplay", Engine.scene);
@@ -177,6 +178,8 @@ public class JobTests
 		AssertGameStopped();
 		Assert.False(collision2.wel);
 		Assert.Equal(0, admobdemo.interstitials);
+		Engine.Frame(1);
+		Assert.Equal(1, admobdemo.interstitials);
 		Engine.Frame(1);
 		Assert.Equal(1, admobdemo.interstitials);
 		MenuThenRestartLoadsUnfrozen(8);
