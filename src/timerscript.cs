@@ -14,7 +14,7 @@ public class timerscript : MonoBehaviour {
 	
 	}
 	
-	void asd(){
+	void ShowAd(){
 		
 		admobdemo.ShowInterstitial();
 		
@@ -51,7 +51,7 @@ public class timerscript : MonoBehaviour {
 			// Invoke counts scaled time, which stands still at timeScale 0: the ad is timed on unscaled
 			// time instead, and asked for once.
 			if (adtime == 0) adtime = Time.unscaledTime + 1f;
-			if (adtime > 0 && Time.unscaledTime >= adtime) { adtime = -1; asd(); }
+			if (adtime > 0 && Time.unscaledTime >= adtime) { adtime = -1; ShowAd(); }
 			
 			if (GUI.Button (new Rect (400,310,220,75), string.Empty, menu)) {
 				
