@@ -23,8 +23,8 @@ public class screencount : MonoBehaviour {
 	
 	}
 	
-	void OnTriggerEnter(Collider a)
-	{ if(a.transform.tag == "Finish")
+	void OnTriggerEnter(Collider other)
+	{ if(other.transform.tag == "Finish")
 		{incb = true;}
 	}
 	

@@ -29,8 +29,8 @@ public float originalWidth = 1024;  // define here the original resolution
 	 /// <summary>
 	 /// Only the "Player"-tagged collider fails the mission here.
 	 /// </summary>
-	 void OnTriggerEnter (Collider diba1) {
-		  { if (diba1.transform.tag == "Player") {
+	 void OnTriggerEnter (Collider other) {
+		  { if (other.transform.tag == "Player") {
 			  
 				station2.ctwo = false;
 				falo = true;
