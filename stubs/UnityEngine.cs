@@ -42,7 +42,7 @@ namespace UnityEngine
 		/// <summary>One frame of the given unscaled seconds: Start where not yet sent, Update, the Invokes due, OnGUI.</summary>
 		public static void Frame(float seconds)
 		{
-			Time.frame = seconds;
+			Time.frameSeconds = seconds;
 			clock += seconds * Time.timeScale; // as in Unity, Invoke counts scaled time
 			unscaled += seconds;
 			StartNew();
@@ -209,9 +209,9 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		internal static float frame;
+		internal static float frameSeconds;
 		public static float timeScale = 1;
-		public static float deltaTime => frame * timeScale;
+		public static float deltaTime => frameSeconds * timeScale;
 		public static float unscaledTime => Engine.unscaled;
 	}
 
